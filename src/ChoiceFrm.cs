@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using SystemHelpLibrary.Model;
 using SystemHelpLibrary.BLL;
 using AccessExam.Properties;
-using JFTUtility.Extend;
 using SystemControls.Common;
 
 namespace AccessExam
@@ -771,7 +770,7 @@ namespace AccessExam
 
         private void videoPictureBox_Click(object sender, EventArgs e)
         {
-            JFTUtility.Common.Shell(@"http://203.0.113.10:8002/VodVideo.aspx");
+            JFTUtility.Common.Shell(System.Configuration.ConfigurationManager.AppSettings["VideoUrl"]);
         }
 
         #endregion
