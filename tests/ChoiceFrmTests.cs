@@ -84,11 +84,12 @@ namespace AccessExam.Tests
             AssertImage(Resources.GetBitmap29, Card("1").SetImage);
             Click(Choice, "nextPictureBox");
             Answer("A");
-            Answer("A");
+            Assert.Equal(new object[] { 2L, "", 1L, 0L, 1L, "1" }, Values(Rows("JFT_Record").Rows[1]));
+            Answer("B");
             DataTable records = Rows("JFT_Record"), memory = Rows("JFT_Memory");
             Assert.Equal(2, records.Rows.Count);
             Assert.Equal(new object[] { 1L, "", 1L, 1L, 0L, "1" }, Values(records.Rows[0]));
-            Assert.Equal(new object[] { 2L, "", 1L, 0L, 1L, "1" }, Values(records.Rows[1]));
+            Assert.Equal(new object[] { 2L, "", 1L, 1L, 0L, "1" }, Values(records.Rows[1]));
             Assert.Equal(1, memory.Rows.Count);
             Assert.Equal(new object[] { 2L, "", 1L }, Values(memory.Rows[0]));
         }

@@ -49,6 +49,8 @@ namespace AccessExam.Tests
                 Page(Kao, "zuoti").RaiseEvent("onclick");
                 Assert.Equal(!state.Flagged, Comon.Target.Contains(41));
                 Assert.Equal(Gray(state.Next), ((Bitmap)Get<Label>(Kao, "lblAnswerState").Image).GetPixel(0, 0));
+                Page(Kao, "zuoti").RaiseEvent("onclick");
+                Assert.Equal("<SPAN id=" + state.Span + "></SPAN>", Page(Kao, "zuoti").Style);
             }
         }
 
@@ -79,7 +81,7 @@ namespace AccessExam.Tests
         [Fact]
         public void PracticeRecordsCountOnFromAnEarlierSessionOfTheSameExam()
         {
-            Start(sql: "INSERT INTO JFT_Record VALUES (1, '2026-01-01', 3, 0, 2, '1'); INSERT INTO JFT_Record VALUES (1, '2026-01-01', 5, 0, 5, '2'); "
+            Start(sql: "INSERT INTO JFT_Record VALUES (1, '2026-01-01', 5, 0, 5, '2'); INSERT INTO JFT_Record VALUES (1, '2026-01-01', 3, 0, 2, '1'); "
                 + "INSERT INTO JFT_Memory VALUES (2, '2026-01-01', 2);");
             Click(Kao, "lblReturn");
             Get<WebBrowser>(Choice, "webBrowser").Document.GetElementsByTagName("div").Cast<HtmlElement>().Single(e => e.OuterHtml.Contains("answerC\r\n")).RaiseEvent("onclick");
