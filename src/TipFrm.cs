@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace AccessExam
 {
     /// <summary>
-    /// 提醒窗口与考试计时：每秒显示剩余时间并通过 SetTime 发出；时间到时交卷（以 Exit 关闭，结束程序）
+    /// 提醒窗口与考试计时：开考时与每秒显示剩余时间并通过 SetTime 发出；时间到时交卷（以 Exit 关闭，结束程序）
     /// </summary>
     public class TipFrm : BaseFrm
     {
@@ -15,6 +15,7 @@ namespace AccessExam
             InitializeComponent();
             remaining = TimeSpan.FromMinutes(examMinutes);
             timeLabel.Text = remaining.ToString(@"hh\:mm\:ss");
+            SetTime.OnSetTime(timeLabel.Text);
         }
 
         public void ShowHide(bool isShow)

@@ -194,7 +194,8 @@ namespace AccessExam.Tests
         {
             Enter(minutes: "1");
             Label time = Get<Label>(Choice, "timeLabel");
-            Pump(() => time.Text != "");
+            Assert.Equal(Get<Label>(Tip, "timeLabel").Text, time.Text);
+            Pump(() => time.Text == "00:00:59");
             Assert.Equal("00:00:59", time.Text);
             Assert.Equal("00:00:59", Get<Label>(Tip, "timeLabel").Text);
             Tip.GetType().GetField("remaining", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Tip, TimeSpan.FromSeconds(1));

@@ -53,7 +53,7 @@ namespace AccessExam.Tests
                 form.Dispose();
             }
             JFTUtility.Hook.Instance().UnHook();
-            typeof(SetTime).GetField("SetTimeEvent", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(SetTime).GetField("listeners", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
         protected static T Get<T>(object owner, string field)
