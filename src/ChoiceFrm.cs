@@ -152,6 +152,8 @@ namespace AccessExam
             // Write replaces the whole document, so every handler hooked in DocumentCompleted must
             // be hooked again for each question.
             webBrowser.Document.Write(innerHtml);
+            // A new page shows its answer hidden, so the toggle starts again from hidden.
+            toggleAnswerPictureBox.Tag = 0;
 
             webBrowser.Refresh();
         }
@@ -361,9 +363,12 @@ namespace AccessExam
                 }
             }
 
-            // Assumes the page always has this element; GetElementById returns null otherwise.
+            // The blank page has no such element; GetElementById returns null there.
             HtmlElement e2 = webBrowser.Document.GetElementById("NpwZexP2sD");
-            e2.Click += new HtmlElementEventHandler(e2_Click);
+            if (e2 != null)
+            {
+                e2.Click += new HtmlElementEventHandler(e2_Click);
+            }
 
         }
 
@@ -547,8 +552,8 @@ namespace AccessExam
         /// <param name="e">参数</param>
         private void toggleAnswerPictureBox_Click(object sender, EventArgs e)
         {
-            // Tag starts as the string "0" and later holds an int; Convert.ToInt32 reads both. The
-            // tag is never reset when moving between questions.
+            // Tag starts as the string "0" and later holds an int; Convert.ToInt32 reads both. SetInfo
+            // resets it with each new question.
             if (Convert.ToInt32(toggleAnswerPictureBox.Tag) == 0)
             {
                 ShowAnswer();

@@ -56,10 +56,10 @@ namespace AccessExam
             String sql = "";
             if (Match.Count > 0)
             {
-                sql = "  and (pty.JFTID=" + Match[0].ProblemTypeId.ToString() + " and p.JFTID in (" + Match[0].MatchExamNumber + "))";
+                sql = "(e.ProblemTypeID=" + Match[0].ProblemTypeId.ToString() + " and e.ProblemID in (" + Match[0].MatchExamNumber + "))";
                 for (int i = 1; i < Match.Count; i++)
                 {
-                    sql += " or (pty.JFTID=" + Match[i].ProblemTypeId.ToString() + " and p.JFTID in (" + Match[i].MatchExamNumber + "))";
+                    sql += " or (e.ProblemTypeID=" + Match[i].ProblemTypeId.ToString() + " and e.ProblemID in (" + Match[i].MatchExamNumber + "))";
                 }
                 sql = " and (" + sql + ")";
             }
@@ -265,9 +265,9 @@ namespace AccessExam
         private void webBrowser1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
             var objs = webBrowser1.Document.GetElementById("zuoti");
-            objs.Click += new HtmlElementEventHandler(onClickDaTi);
+            if (objs != null) { objs.Click += new HtmlElementEventHandler(onClickDaTi); }
             var objs1 = webBrowser1.Document.GetElementById("datipan");
-            objs1.Click += new HtmlElementEventHandler(DaTi_Click1);
+            if (objs1 != null) { objs1.Click += new HtmlElementEventHandler(DaTi_Click1); }
         }
 
 
@@ -381,15 +381,16 @@ namespace AccessExam
                     }
                     else
                     {
-                        if ((int)JFTUtility.Common.ShellExecute(this.Handle, "open", Comon.Volume + "\\" + BiaoJi, null, null, 1) <= 32)
+                        if ((int)JFTUtility.Common.ShellExecute(this.Handle, "open", path + "\\" + BiaoJi, null, null, 1) <= 32)
                         {
                             MessageBox.Show("参数无效，或者打开的文件已经损坏", "信息");
                             return;
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "信息");
                 }
             }
         }

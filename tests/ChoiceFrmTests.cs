@@ -46,7 +46,7 @@ namespace AccessExam.Tests
         [Fact]
         public void LoadLaysOutTheAnswerCardAndShowsQuestionOne()
         {
-            Enter(sql: MoreQuestions);
+            Assert.Equal("", Errors(() => Enter(sql: MoreQuestions)));
             Assert.Equal(25, Get<Panel>(Choice, "cardPanel").Controls.Count);
             Assert.Equal(new System.Drawing.Point(36, 0), Card("2").Location);
             Assert.Equal(new System.Drawing.Point(0, 45), Card("21").Location);
@@ -124,6 +124,10 @@ namespace AccessExam.Tests
             Click(Choice, "toggleAnswerPictureBox");
             Assert.Equal("display: none", Page(Choice, "1688").Style);
             Assert.Equal("display: none", Page(Choice, "8868").Style);
+            Click(Choice, "toggleAnswerPictureBox");
+            Click(Choice, "nextPictureBox");
+            Click(Choice, "toggleAnswerPictureBox");
+            Assert.Equal("display: block", Page(Choice, "1688").Style);
         }
 
         [Fact]

@@ -101,6 +101,23 @@ namespace AccessExam.Tests
             }
         }
 
+        /// <summary>What the program reports on standard error while act runs.</summary>
+        protected static string Errors(Action act)
+        {
+            TextWriter error = Console.Error;
+            StringWriter written = new StringWriter();
+            Console.SetError(written);
+            try
+            {
+                act();
+            }
+            finally
+            {
+                Console.SetError(error);
+            }
+            return written.ToString();
+        }
+
         /// <summary>What the desktop's opener was handed.</summary>
         protected static string Opened()
         {

@@ -10,7 +10,7 @@ namespace AccessExam.Tests
         [Fact]
         public void StartLoadsThePaper()
         {
-            Start();
+            Assert.Equal("", Errors(() => Start()));
             Assert.Equal(7, Kao.ExamDt.Rows.Count);
             Assert.Equal(new[] { "1", "2", "3", "4", "1011", "1012", "1021", "1031" }, Comon.UserAnswer.Select(o => o.ResID).ToArray());
             TiMuInfo sub = Comon.UserAnswer.Find(o => o.ResID == "1012");
@@ -20,6 +20,9 @@ namespace AccessExam.Tests
             Assert.Equal("字段大小为 10", answer.Answers);
             Assert.Equal(9, answer.Score);
             Assert.Equal("C", Comon.TestAnswer[0].Answers);
+
+            Start(sql: "insert into JFT_Match values ('1', 1, '1,3'), ('1', 291, '101')");
+            Assert.Equal(new[] { "1", "3", "101" }, Kao.ExamDt.Rows.Cast<System.Data.DataRow>().Select(r => r["ProblemID"].ToString()).ToArray());
         }
 
         [Fact]
