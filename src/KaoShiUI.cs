@@ -122,7 +122,7 @@ namespace AccessExam
         {
             ExamBtn eBtn = (ExamBtn)sender;
             DataRow[] ds = null;
-            Htmls tuf = new Htmls();
+            Htmls htmls = new Htmls();
             string html = "";
             TiMuIndex = 0;
             TiMu_Type = 0;
@@ -195,7 +195,7 @@ namespace AccessExam
                     this.lblAnswerState.Image = Comon.Target.Find(o => o == TiMuIndex) == 0 ? global::AccessExam.Properties.Resources.GetBitmap02() : global::AccessExam.Properties.Resources.GetBitmap47();
                 }
                 this.lblAnswerState.Text = TiMuIndex.ToString();
-                html = tuf.Create(ds[0], TiMuIndex, AnswerTxt);
+                html = htmls.Create(ds[0], TiMuIndex, AnswerTxt);
                 this.webBrowser1.Document.Write(html.Replace("</body>", BiaoJi));
                 this.webBrowser1.Refresh();
             }
@@ -240,9 +240,9 @@ namespace AccessExam
         {
             if (TiMu_Type == 0) { TiMu_Type = 291; }
             Comon.UserAnswer.Find(o => o.ProblemTypeId == TiMu_Type).isAnswered = true;
-            ExamBtn sexam = new ExamBtn();
-            sexam.Name = btnId;
-            TitleBtn_Click(sexam, null);
+            ExamBtn eBtn = new ExamBtn();
+            eBtn.Name = btnId;
+            TitleBtn_Click(eBtn, null);
             JFTUtility.FileManage.openFolder(Comon.Volume + @"答卷评分");
         }
 
@@ -264,50 +264,50 @@ namespace AccessExam
         }
         private void webBrowser1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
-            var objs = webBrowser1.Document.GetElementById("zuoti");
-            if (objs != null) { objs.Click += new HtmlElementEventHandler(onClickDaTi); }
-            var objs1 = webBrowser1.Document.GetElementById("datipan");
-            if (objs1 != null) { objs1.Click += new HtmlElementEventHandler(DaTi_Click1); }
+            var zuoti = webBrowser1.Document.GetElementById("zuoti");
+            if (zuoti != null) { zuoti.Click += new HtmlElementEventHandler(ZuoTi_Click); }
+            var datipan = webBrowser1.Document.GetElementById("datipan");
+            if (datipan != null) { datipan.Click += new HtmlElementEventHandler(DaTiPan_Click); }
         }
 
 
       
-        private void onClickDaTi(object sender, HtmlElementEventArgs e)
+        private void ZuoTi_Click(object sender, HtmlElementEventArgs e)
         {
             HtmlElement obj = (HtmlElement)sender;
-            string InnerHtml = obj.OuterHtml;
-            string SpId = InnerHtml.Substring(InnerHtml.IndexOf("<SPAN id=") + "<SPAN id=".Length);
+            string outerHtml = obj.OuterHtml;
+            string SpId = outerHtml.Substring(outerHtml.IndexOf("<SPAN id=") + "<SPAN id=".Length);
             SpId = SpId.Substring(0, SpId.IndexOf("></SPAN>"));
             bool target = false;
-            Image Imagexx = null;
+            Image image = null;
             switch (SpId)
             {
                 case "DanXuan":
                     {
                         target = true;
                         obj.Style = obj.Style.Replace(SpId, "DuoXuan");
-                        Imagexx = global::AccessExam.Properties.Resources.GetBitmap47();
+                        image = global::AccessExam.Properties.Resources.GetBitmap47();
                         break;
                     }
                 case "DuoXuan":
                     {
                         target = false;
                         obj.Style = obj.Style.Replace(SpId, "DanXuan");
-                        Imagexx = global::AccessExam.Properties.Resources.GetBitmap02();
+                        image = global::AccessExam.Properties.Resources.GetBitmap02();
                         break;
                     }
                 case "BuDingXuan":
                     {
                         target = true;
                         obj.Style = obj.Style.Replace(SpId, "BuDingXuan1");
-                        Imagexx = global::AccessExam.Properties.Resources.GetBitmap48();
+                        image = global::AccessExam.Properties.Resources.GetBitmap48();
                         break;
                     }
                 case "BuDingXuan1":
                     {
                         target = false;
                         obj.Style = obj.Style.Replace(SpId, "BuDingXuan");
-                        Imagexx = global::AccessExam.Properties.Resources.GetBitmap29();
+                        image = global::AccessExam.Properties.Resources.GetBitmap29();
                         break;
                     }
             }
@@ -320,7 +320,7 @@ namespace AccessExam
             {
                 Comon.Target.Remove(index);
             }
-            this.lblAnswerState.Image = Imagexx;
+            this.lblAnswerState.Image = image;
         }
 
         private void BtnConfirm(object sender, System.EventArgs e)
@@ -330,9 +330,9 @@ namespace AccessExam
                 if (Comon.Practice)
                 {
                     this.Hide();
-                    TipFrm f2 = (TipFrm)System.Windows.Forms.Application.OpenForms["TipFrm"];
-                    f2.isCloseFrm =  StateOfFormClose.Hide ;
-                    f2.Hide();
+                    TipFrm tip = (TipFrm)System.Windows.Forms.Application.OpenForms["TipFrm"];
+                    tip.isCloseFrm =  StateOfFormClose.Hide ;
+                    tip.Hide();
                     ChoiceFrm choice = System.Windows.Forms.Application.OpenForms["ChoiceFrm"] as ChoiceFrm;
                     if (choice == null)
                     {
@@ -351,9 +351,9 @@ namespace AccessExam
                     {
                         Comon.entryChoice = true;
                         this.Hide();
-                        TipFrm f2 = (TipFrm)System.Windows.Forms.Application.OpenForms["TipFrm"];
-                        f2.isCloseFrm =  StateOfFormClose.Hide ;
-                        f2.Hide();
+                        TipFrm tip = (TipFrm)System.Windows.Forms.Application.OpenForms["TipFrm"];
+                        tip.isCloseFrm =  StateOfFormClose.Hide ;
+                        tip.Hide();
                         ChoiceFrm choice = System.Windows.Forms.Application.OpenForms["ChoiceFrm"] as ChoiceFrm;
                         if (choice == null)
                         {
@@ -409,20 +409,20 @@ namespace AccessExam
 
         private void NanDuSet_Click(object sender, System.EventArgs e)
         {
-            TiMuInfo rr = Comon.UserAnswer.Find(tt => tt.ProblemTypeId == TiMu_Type);
-            new SystemControls.Common.BijiFrame(rr.ResID.ToString()).ShowDialog();
+            TiMuInfo info = Comon.UserAnswer.Find(tt => tt.ProblemTypeId == TiMu_Type);
+            new SystemControls.Common.BijiFrame(info.ResID.ToString()).ShowDialog();
         }
  
         //同义词统计
         private void BtnSynonym_Click(object sender, System.EventArgs e)
         {
-            TiMuInfo rr = Comon.UserAnswer.Find(tt => tt.ProblemTypeId == System.Convert.ToInt32(TiMu_Type));
-            new SystemControls.Common.ProblemSyn(rr.ResID.ToString(),Comon.CurrentCourse.Sign).ShowDialog();
+            TiMuInfo info = Comon.UserAnswer.Find(tt => tt.ProblemTypeId == System.Convert.ToInt32(TiMu_Type));
+            new SystemControls.Common.ProblemSyn(info.ResID.ToString(),Comon.CurrentCourse.Sign).ShowDialog();
         }
   
         #region 题目辅助
 
-        private void DaTi_Click1(object sender, HtmlElementEventArgs e)
+        private void DaTiPan_Click(object sender, HtmlElementEventArgs e)
         {
             BtnConfirm(null, null);
         }
@@ -439,8 +439,8 @@ namespace AccessExam
             }
             catch
             {
-                SystemControls.ExplorerFrame exe11 = new SystemControls.ExplorerFrame(url);
-                exe11.Show();
+                SystemControls.ExplorerFrame explorer = new SystemControls.ExplorerFrame(url);
+                explorer.Show();
             }
 
         }
@@ -455,8 +455,8 @@ namespace AccessExam
             catch
             {
 
-                SystemControls.ExplorerFrame exe11 = new SystemControls.ExplorerFrame(url);
-                exe11.Show();
+                SystemControls.ExplorerFrame explorer = new SystemControls.ExplorerFrame(url);
+                explorer.Show();
             }
         }
         #endregion
