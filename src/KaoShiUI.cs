@@ -209,7 +209,7 @@ namespace AccessExam
                 if (item.ToString().Contains("ExamBtn"))
                 {
                     ExamBtn eBtn = item as ExamBtn;
-                    if (eBtn.Name == (sender as ExamBtn).Name)
+                    if (eBtn.Name == sender.Name)
                     {
                         eBtn.SetBackColor = Color.White;
                         eBtn.SetForeColor = Color.Black;
@@ -399,8 +399,7 @@ namespace AccessExam
         {
             DataRow[] dr = ExamDt.Select("ProblemTypeid=" + TiMu_Type.ToString());
             string ProblemCorrect = dr[0]["ProblemCorrect"].ToString();
-            Ansparse ef = new Ansparse(ProblemCorrect);
-            ef.ShowDialog();
+            new Ansparse(ProblemCorrect).ShowDialog();
         }
         private void BtnNote_Click(object sender, System.EventArgs e)
         {
@@ -410,14 +409,14 @@ namespace AccessExam
         private void NanDuSet_Click(object sender, System.EventArgs e)
         {
             TiMuInfo info = Comon.UserAnswer.Find(tt => tt.ProblemTypeId == TiMu_Type);
-            new SystemControls.Common.BijiFrame(info.ResID.ToString()).ShowDialog();
+            new SystemControls.Common.BijiFrame(info.ResID).ShowDialog();
         }
  
         //同义词统计
         private void BtnSynonym_Click(object sender, System.EventArgs e)
         {
-            TiMuInfo info = Comon.UserAnswer.Find(tt => tt.ProblemTypeId == System.Convert.ToInt32(TiMu_Type));
-            new SystemControls.Common.ProblemSyn(info.ResID.ToString(),Comon.CurrentCourse.Sign).ShowDialog();
+            TiMuInfo info = Comon.UserAnswer.Find(tt => tt.ProblemTypeId == TiMu_Type);
+            new SystemControls.Common.ProblemSyn(info.ResID,Comon.CurrentCourse.Sign).ShowDialog();
         }
   
         #region 题目辅助
@@ -430,9 +429,8 @@ namespace AccessExam
         //生成答卷
         private void tsmModHitText_Click(object sender, System.EventArgs e)
         {
-            List<TiMuInfo> ss = Comon.UserAnswer.FindAll(yy=>yy.ProblemTypeId==System.Convert.ToInt32(TiMu_Type));
             int stuId = System.Convert.ToInt32(JFTUtility.StringTest.RemoveNotNumber(Comon.ExamNumber));
-            string url = "http://127.0.0.1:8080/HandedTest.aspx?sId=" + stuId + "&pId=" + (System.Convert.ToInt32(TiMu_Type) - 290) + "&tab=m";
+            string url = "http://127.0.0.1:8080/HandedTest.aspx?sId=" + stuId + "&pId=" + (TiMu_Type - 290) + "&tab=m";
             try
             {
                 JFTUtility.Common.RunIE(url);
