@@ -191,39 +191,39 @@ namespace AccessExam
             }
             // Stays null if no card carries the given text, and callers read Tag from the result
             // directly.
-            BtnCard ValLab=null;
+            BtnCard currentCard=null;
 
             // Every card is repainted on each call, so the current card and all others always
             // reflect their answered state and Target membership.
-            foreach (BtnCard lab in cardPanel.Controls)
+            foreach (BtnCard card in cardPanel.Controls)
             {
-                if (lab.SetText == text)
+                if (card.SetText == text)
                 {
-                    ValLab = lab;
-                    if (ValLab.IsAnswered)
+                    currentCard = card;
+                    if (currentCard.IsAnswered)
                     {
-                        ValLab.SetImage = Comon.Target.Find(o => o == int.Parse(ValLab.SetText)) == 0 ? Resources.GetBitmap29() : Resources.GetBitmap48();
+                        currentCard.SetImage = Comon.Target.Find(o => o == int.Parse(currentCard.SetText)) == 0 ? Resources.GetBitmap29() : Resources.GetBitmap48();
                     }
                     else
                     {
-                        ValLab.SetImage = Comon.Target.Find(o => o == int.Parse(ValLab.SetText)) == 0 ? Resources.GetBitmap02() : Resources.GetBitmap47();
+                        currentCard.SetImage = Comon.Target.Find(o => o == int.Parse(currentCard.SetText)) == 0 ? Resources.GetBitmap02() : Resources.GetBitmap47();
                     }
                     // Skips the general repaint below, which would give the current card the image
                     // for a card that is not selected.
                     continue;
                 }
                 //将以前点击过的设置为点击过状态
-                if (lab.IsAnswered)
+                if (card.IsAnswered)
                 {
-                    lab.SetImage =  Comon.Target.Find(o => o == int.Parse(lab.SetText)) == 0 ? Resources.GetBitmap29() : Resources.GetBitmap48();
+                    card.SetImage =  Comon.Target.Find(o => o == int.Parse(card.SetText)) == 0 ? Resources.GetBitmap29() : Resources.GetBitmap48();
                 }
                 else
                 {
-                    lab.SetImage = Comon.Target.Find(o => o == int.Parse(lab.SetText)) == 0 ? Resources.GetBitmap49() : Resources.GetBitmap47();
+                    card.SetImage = Comon.Target.Find(o => o == int.Parse(card.SetText)) == 0 ? Resources.GetBitmap49() : Resources.GetBitmap47();
                 }
             }
 
-            return ValLab;
+            return currentCard;
 
         }
 
@@ -233,13 +233,13 @@ namespace AccessExam
         /// <param name="text">Text</param>
         private void SetAnswered(string text)
         {
-            foreach (BtnCard id in cardPanel.Controls)
+            foreach (BtnCard card in cardPanel.Controls)
             {
-                if (id.SetText == text)
+                if (card.SetText == text)
                 {
 
-                    id.BottomColor = Color.Blue;
-                    id.IsAnswered = true;
+                    card.BottomColor = Color.Blue;
+                    card.IsAnswered = true;
                     break;
                 }
             }
@@ -354,56 +354,56 @@ namespace AccessExam
             }
 
             HtmlElementCollection collection = webBrowser.Document.GetElementsByTagName("div");
-            foreach (HtmlElement e1 in collection)
+            foreach (HtmlElement option in collection)
             {
                 // Option divs are found by Name containing this class string, not by id.
-                if (e1.Name.Contains("ny1cQYni6R"))
+                if (option.Name.Contains("ny1cQYni6R"))
                 {
-                    e1.Click += new HtmlElementEventHandler(btn_Click);
+                    option.Click += new HtmlElementEventHandler(option_Click);
                 }
             }
 
             // The blank page has no such element; GetElementById returns null there.
-            HtmlElement e2 = webBrowser.Document.GetElementById("NpwZexP2sD");
-            if (e2 != null)
+            HtmlElement mark = webBrowser.Document.GetElementById("NpwZexP2sD");
+            if (mark != null)
             {
-                e2.Click += new HtmlElementEventHandler(e2_Click);
+                mark.Click += new HtmlElementEventHandler(mark_Click);
             }
 
         }
 
-        void e2_Click(object sender, HtmlElementEventArgs e)
+        void mark_Click(object sender, HtmlElementEventArgs e)
         {
             HtmlElement obj = (HtmlElement)sender;
-            string str = obj.OuterHtml;
+            string outerHtml = obj.OuterHtml;
             // The class value is cut from OuterHtml between "class=" and the next CRLF, so the
             // markup from Htmls must keep that line break.
-            string ss = str.Substring(str.IndexOf("class=") + "class=".Length);
-            ss = ss.Substring(0, ss.IndexOf("\r\n"));
+            string className = outerHtml.Substring(outerHtml.IndexOf("class=") + "class=".Length);
+            className = className.Substring(0, className.IndexOf("\r\n"));
             bool isSelect = false;
             Image img = null;
             // Each state flips to its partner, and the image follows the new state. An unlisted
             // class leaves isSelect false and img null.
-            switch (ss)
+            switch (className)
             {
                 case "ny1cQYni6R":
-                    obj.Style = obj.Style.Replace(ss, "NpwZexP2sD");
+                    obj.Style = obj.Style.Replace(className, "NpwZexP2sD");
                     img = Resources.GetBitmap47();
                     isSelect = true;
                     break;
                 case "NpwZexP2sD":
                     isSelect = false;
-                    obj.Style = obj.Style.Replace(ss, "ny1cQYni6R");
+                    obj.Style = obj.Style.Replace(className, "ny1cQYni6R");
                     img = Resources.GetBitmap02();
                     break;
                 case "ThisJQery2Ty":
                     isSelect = true;
-                    obj.Style = obj.Style.Replace(ss, "RlZrnv5Xf");
+                    obj.Style = obj.Style.Replace(className, "RlZrnv5Xf");
                     img = Resources.GetBitmap48();
                     break;
                 case "RlZrnv5Xf":
                     isSelect = false;
-                    obj.Style = obj.Style.Replace(ss, "ThisJQery2Ty");
+                    obj.Style = obj.Style.Replace(className, "ThisJQery2Ty");
                     img = Resources.GetBitmap29();
                     break;
             }
@@ -424,8 +424,8 @@ namespace AccessExam
                 Comon.Target.Remove(i);
             }
 
-            BtnCard lab = BtnChangeIndex(currentIndex.ToString());
-            lab.SetImage = img;
+            BtnCard card = BtnChangeIndex(currentIndex.ToString());
+            card.SetImage = img;
         }
 
         /// <summary>
@@ -433,50 +433,50 @@ namespace AccessExam
         /// </summary>
         /// <param name="sender">参数</param>
         /// <param name="e">参数</param>
-        void btn_Click(object sender, HtmlElementEventArgs e)
+        void option_Click(object sender, HtmlElementEventArgs e)
         {
             HtmlElement obj = (HtmlElement)sender;
-            string str = obj.OuterHtml;//加载完html页面的内容
+            string outerHtml = obj.OuterHtml;//加载完html页面的内容
             // The chosen answer is the text after "answer" up to the next CRLF in the clicked
             // div's OuterHtml, and it is stored as is for marking.
-            string ss = str.Substring(str.IndexOf("answer") + "answer".Length);
-            ss = ss.Substring(0, ss.IndexOf("\r\n"));
-            BtnCard lab = BtnChangeIndex(currentIndex.ToString());
-            TiMuInfo Answer = Comon.UserAnswer.Find(delegate(TiMuInfo info)
+            string choice = outerHtml.Substring(outerHtml.IndexOf("answer") + "answer".Length);
+            choice = choice.Substring(0, choice.IndexOf("\r\n"));
+            BtnCard card = BtnChangeIndex(currentIndex.ToString());
+            TiMuInfo answer = Comon.UserAnswer.Find(delegate(TiMuInfo info)
             {
-                return info.ResID == lab.Tag.ToString();
+                return info.ResID == card.Tag.ToString();
             });
-            Answer.Answers = ss;
+            answer.Answers = choice;
             // The answer is saved to UserAnswer before the card and page are updated, so SetInfo
             // shows it when the question is revisited.
-            Answer.isAnswered = true;
+            answer.isAnswered = true;
 
-            lab.IsAnswered = true;
-            HtmlElement element = webBrowser.Document.GetElementById("NpwZexP2sD");
-            string strInfo = element.OuterHtml;//加载完html页面的内容
-            string htmlInfo = strInfo.Substring(strInfo.IndexOf("class=") + "class=".Length);
-            htmlInfo = htmlInfo.Substring(0, htmlInfo.IndexOf("\r\n"));
-            int i = Comon.Target.Find(o => o == int.Parse(lab.SetText));
+            card.IsAnswered = true;
+            HtmlElement mark = webBrowser.Document.GetElementById("NpwZexP2sD");
+            string markHtml = mark.OuterHtml;//加载完html页面的内容
+            string className = markHtml.Substring(markHtml.IndexOf("class=") + "class=".Length);
+            className = className.Substring(0, className.IndexOf("\r\n"));
+            int i = Comon.Target.Find(o => o == int.Parse(card.SetText));
             if (i == 0)
             {
                 //表示没有选中
-                element.Style = element.Style.Replace(htmlInfo, "ThisJQery2Ty");
-                lab.SetImage = Resources.GetBitmap29();
+                mark.Style = mark.Style.Replace(className, "ThisJQery2Ty");
+                card.SetImage = Resources.GetBitmap29();
                
             }
             else
             {
                 //表示选中
-                element.Style = element.Style.Replace(htmlInfo, "RlZrnv5Xf");
-                lab.SetImage = Resources.GetBitmap48();
+                mark.Style = mark.Style.Replace(className, "RlZrnv5Xf");
+                card.SetImage = Resources.GetBitmap48();
             }
 
             // Results are logged only in practice mode. Both methods compare the stored answer
             // string with Comon.TestAnswer.
             if (Comon.Practice)
             {
-                CreateRecord(Answer.ResID);
-                CreateOlderRecord(Answer.ResID);
+                CreateRecord(answer.ResID);
+                CreateOlderRecord(answer.ResID);
             }
         }
 
