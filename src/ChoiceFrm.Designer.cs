@@ -79,7 +79,7 @@ namespace AccessExam
             // 
             this.cardTitleLabel.BackColor = System.Drawing.Color.White;
             this.cardTitleLabel.Font = new System.Drawing.Font("", 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.cardTitleLabel.Image = ((System.Drawing.Image)(global::AccessExam.Properties.Resources.GetBitmap24()));
+            this.cardTitleLabel.Image = global::AccessExam.Properties.Resources.GetBitmap24();
             this.cardTitleLabel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.cardTitleLabel.Location = new System.Drawing.Point(-7, 31);
             this.cardTitleLabel.Name = "cardTitleLabel";
@@ -90,7 +90,7 @@ namespace AccessExam
             // 
             // collapsePictureBox
             // 
-            this.collapsePictureBox.Image = ((System.Drawing.Image)(global::AccessExam.Properties.Resources.ESAV74HOC7()));
+            this.collapsePictureBox.Image = global::AccessExam.Properties.Resources.ESAV74HOC7();
             this.collapsePictureBox.Location = new System.Drawing.Point(172, 1);
             this.collapsePictureBox.Name = "collapsePictureBox";
             this.collapsePictureBox.Size = new System.Drawing.Size(26, 26);
@@ -173,7 +173,7 @@ namespace AccessExam
             // explainPictureBox
             // 
             this.explainPictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.explainPictureBox.Image = ((System.Drawing.Image)(global::AccessExam.Properties.Resources.GetBitmap35()));
+            this.explainPictureBox.Image = global::AccessExam.Properties.Resources.GetBitmap35();
             this.explainPictureBox.Location = new System.Drawing.Point(151, 5);
             this.explainPictureBox.Name = "explainPictureBox";
             this.explainPictureBox.Size = new System.Drawing.Size(70, 30);
@@ -186,7 +186,7 @@ namespace AccessExam
             // toggleAnswerPictureBox
             // 
             this.toggleAnswerPictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.toggleAnswerPictureBox.Image = ((System.Drawing.Image)(global::AccessExam.Properties.Resources.GetBitmap01()));
+            this.toggleAnswerPictureBox.Image = global::AccessExam.Properties.Resources.GetBitmap01();
             this.toggleAnswerPictureBox.Location = new System.Drawing.Point(5, 5);
             this.toggleAnswerPictureBox.Name = "toggleAnswerPictureBox";
             this.toggleAnswerPictureBox.Size = new System.Drawing.Size(70, 30);
@@ -199,7 +199,7 @@ namespace AccessExam
             // notePictureBox
             // 
             this.notePictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.notePictureBox.Image = ((System.Drawing.Image)(global::AccessExam.Properties.Resources.GetBitmap05()));
+            this.notePictureBox.Image = global::AccessExam.Properties.Resources.GetBitmap05();
             this.notePictureBox.Location = new System.Drawing.Point(78, 5);
             this.notePictureBox.Name = "notePictureBox";
             this.notePictureBox.Size = new System.Drawing.Size(70, 30);
@@ -212,7 +212,7 @@ namespace AccessExam
             // 
             // nextPictureBox
             // 
-            this.nextPictureBox.Image = ((System.Drawing.Image)(global::AccessExam.Properties.Resources.GetBitmap07()));
+            this.nextPictureBox.Image = global::AccessExam.Properties.Resources.GetBitmap07();
             this.nextPictureBox.Location = new System.Drawing.Point(117, 9);
             this.nextPictureBox.Name = "nextPictureBox";
             this.nextPictureBox.Size = new System.Drawing.Size(90, 32);
@@ -223,7 +223,7 @@ namespace AccessExam
             // 
             // previousPictureBox
             // 
-            this.previousPictureBox.Image = ((System.Drawing.Image)(global::AccessExam.Properties.Resources.GetBitmap30()));
+            this.previousPictureBox.Image = global::AccessExam.Properties.Resources.GetBitmap30();
             this.previousPictureBox.Location = new System.Drawing.Point(27, 9);
             this.previousPictureBox.Name = "previousPictureBox";
             this.previousPictureBox.Size = new System.Drawing.Size(88, 32);
@@ -234,7 +234,7 @@ namespace AccessExam
             // 
             // topPanel
             // 
-            this.topPanel.BackgroundImage = ((System.Drawing.Image)(global::AccessExam.Properties.Resources.GetBitmap22()));
+            this.topPanel.BackgroundImage = global::AccessExam.Properties.Resources.GetBitmap22();
             this.topPanel.Controls.Add(this.headerPanel);
             this.topPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.topPanel.Location = new System.Drawing.Point(0, 0);
@@ -245,7 +245,7 @@ namespace AccessExam
             // headerPanel
             // 
             this.headerPanel.BackColor = System.Drawing.Color.Transparent;
-            this.headerPanel.BackgroundImage = ((System.Drawing.Image)(global::AccessExam.Properties.Resources.GetBitmap50()));
+            this.headerPanel.BackgroundImage = global::AccessExam.Properties.Resources.GetBitmap50();
             this.headerPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.headerPanel.Controls.Add(this.videoPictureBox);
             this.headerPanel.Controls.Add(this.errorRecordPictureBox);
@@ -263,7 +263,7 @@ namespace AccessExam
             // 
             this.videoPictureBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.videoPictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.videoPictureBox.Image = ((System.Drawing.Image)(global::AccessExam.Properties.Resources.GetBitmap23()));
+            this.videoPictureBox.Image = global::AccessExam.Properties.Resources.GetBitmap23();
             this.videoPictureBox.Location = new System.Drawing.Point(965, 5);
             this.videoPictureBox.Name = "videoPictureBox";
             this.videoPictureBox.Size = new System.Drawing.Size(59, 22);
@@ -276,7 +276,7 @@ namespace AccessExam
             // 
             this.errorRecordPictureBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.errorRecordPictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.errorRecordPictureBox.Image = ((System.Drawing.Image)(global::AccessExam.Properties.Resources.GetBitmap26()));
+            this.errorRecordPictureBox.Image = global::AccessExam.Properties.Resources.GetBitmap26();
             this.errorRecordPictureBox.Location = new System.Drawing.Point(879, 5);
             this.errorRecordPictureBox.Name = "errorRecordPictureBox";
             this.errorRecordPictureBox.Size = new System.Drawing.Size(78, 22);
@@ -289,7 +289,7 @@ namespace AccessExam
             // 
             this.exitPictureBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.exitPictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.exitPictureBox.Image = ((System.Drawing.Image)(global::AccessExam.Properties.Resources.GetBitmap25()));
+            this.exitPictureBox.Image = global::AccessExam.Properties.Resources.GetBitmap25();
             this.exitPictureBox.Location = new System.Drawing.Point(1072, 8);
             this.exitPictureBox.Name = "exitPictureBox";
             this.exitPictureBox.Size = new System.Drawing.Size(62, 62);
@@ -372,7 +372,7 @@ namespace AccessExam
             // headerPictureBox
             // 
             this.headerPictureBox.Dock = System.Windows.Forms.DockStyle.Right;
-            this.headerPictureBox.Image = ((System.Drawing.Image)(global::AccessExam.Properties.Resources.GetBitmap27()));
+            this.headerPictureBox.Image = global::AccessExam.Properties.Resources.GetBitmap27();
             this.headerPictureBox.Location = new System.Drawing.Point(691, 0);
             this.headerPictureBox.Name = "headerPictureBox";
             this.headerPictureBox.Size = new System.Drawing.Size(454, 79);

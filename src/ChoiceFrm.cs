@@ -62,10 +62,9 @@ namespace AccessExam
             SetFormSize();
 
             //添加答题卡按钮
-            List<TiMuInfo> listInfo = Comon.UserAnswer;
             // Only problems of type 1 get a card, so card numbers count within that type and not
             // within UserAnswer.
-            List<TiMuInfo> listResult = listInfo.FindAll(delegate(TiMuInfo info)
+            List<TiMuInfo> listResult = Comon.UserAnswer.FindAll(delegate(TiMuInfo info)
             {
                 return info.ProblemTypeId == 1;
             });
@@ -87,7 +86,7 @@ namespace AccessExam
                 btn.SetText = (i + 1).ToString();
                 // The card Tag carries the ResID. Navigation and the note and explanation dialogs
                 // read the question id back from it.
-                btn.Tag = listResult[i].ResID.ToString();
+                btn.Tag = listResult[i].ResID;
                 btn.btnClick += new EventHandler(btn_btnClick);
                 cardPanel.Controls.Add(btn);
                 lx += 36;
@@ -540,8 +539,7 @@ namespace AccessExam
         private void errorRecordPictureBox_Click(object sender, EventArgs e)
         {
             //加入错题记录
-            ProgressFrm fr = new ProgressFrm(1);
-            fr.ShowDialog();
+            new ProgressFrm(1).ShowDialog();
             
         }
 
@@ -579,7 +577,7 @@ namespace AccessExam
         private void CreateRecord(string ResId)
         {
             SystemHelpLibrary.Model.JFT_Record model = new SystemHelpLibrary.BLL.JFT_Record().GetModelByIdAndExamNumber(ResId, Comon.ExamNumber);
-            SystemHelpLibrary.Model.JFT_Record currModel = new SystemHelpLibrary.Model.JFT_Record();
+            SystemHelpLibrary.Model.JFT_Record currModel;
 
             if (model != null)
             {
@@ -674,7 +672,7 @@ namespace AccessExam
         private void CreateOlderRecord(string ResId)
         {
             SystemHelpLibrary.Model.JFT_Memory model = new SystemHelpLibrary.BLL.JFT_Memory().GetModel(ResId);
-            SystemHelpLibrary.Model.JFT_Memory currModel = new SystemHelpLibrary.Model.JFT_Memory();
+            SystemHelpLibrary.Model.JFT_Memory currModel;
 
             // Same caching as in CreateRecord, but keyed only by ResId and not by exam.
             if (model != null)
